@@ -66,6 +66,7 @@ namespace Mathematica
                 this.rbTypes[i].Location = new System.Drawing.Point(12, 110 + i * 22);
                 this.rbTypes[i].Name = "rb" + (i + 1);
                 this.rbTypes[i].Text = rbTexts[i];
+                this.rbTypes[i].CheckedChanged += new System.EventHandler(this.mode_CheckedChanged);
                 this.Controls.Add(this.rbTypes[i]);
             }
             // 
@@ -75,6 +76,7 @@ namespace Mathematica
             this.rbMul.Location = new System.Drawing.Point(200, 110);
             this.rbMul.Name = "rbMul";
             this.rbMul.Text = "Умножение";
+            this.rbMul.CheckedChanged += new System.EventHandler(this.mode_CheckedChanged);
             // 
             // rbDiv
             // 
@@ -82,6 +84,7 @@ namespace Mathematica
             this.rbDiv.Location = new System.Drawing.Point(200, 132);
             this.rbDiv.Name = "rbDiv";
             this.rbDiv.Text = "Деление";
+            this.rbDiv.CheckedChanged += new System.EventHandler(this.mode_CheckedChanged);
             // 
             // rbMix
             // 
@@ -89,6 +92,7 @@ namespace Mathematica
             this.rbMix.Location = new System.Drawing.Point(200, 154);
             this.rbMix.Name = "rbMix";
             this.rbMix.Text = "Умножение и деление";
+            this.rbMix.CheckedChanged += new System.EventHandler(this.mode_CheckedChanged);
             // 
             // cb2 .. cb9
             // 
@@ -99,6 +103,7 @@ namespace Mathematica
                 this.cbTables[i].Location = new System.Drawing.Point(200, 190 + i * 22);
                 this.cbTables[i].Name = "cb" + (i + 2);
                 this.cbTables[i].Text = "на " + (i + 2);
+                this.cbTables[i].CheckedChanged += new System.EventHandler(this.table_CheckedChanged);
                 this.Controls.Add(this.cbTables[i]);
             }
             // 
@@ -136,6 +141,7 @@ namespace Mathematica
             this.btnCheck.Name = "btnCheck";
             this.btnCheck.Size = new System.Drawing.Size(120, 32);
             this.btnCheck.Text = "Проверить";
+            this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
             // 
             // lblResult
             // 
@@ -168,6 +174,7 @@ namespace Mathematica
             this.btnRNO.Name = "btnRNO";
             this.btnRNO.Size = new System.Drawing.Size(200, 32);
             this.btnRNO.Text = "Работа над ошибками";
+            this.btnRNO.Click += new System.EventHandler(this.btnRNO_Click);
             // 
             // Form1
             // 

@@ -21,16 +21,6 @@ namespace Mathematica
             types = new Action[] { primer.rb1, primer.rb2, primer.rb3, primer.rb4, primer.rb5, primer.rb6, primer.rb7,
                 primer.rb8, primer.rb9, primer.rb10, primer.rb11, primer.rb12, primer.rb13, primer.rb14, primer.rb15,
                 primer.rb16, primer.rb17 };
-            foreach (RadioButton rb in rbTypes.Concat(new[] { rbMul, rbDiv, rbMix }))
-            {
-                rb.CheckedChanged += mode_CheckedChanged;
-            }
-            foreach (CheckBox cb in cbTables)
-            {
-                cb.CheckedChanged += table_CheckedChanged;
-            }
-            btnCheck.Click += btnCheck_Click;
-            btnRNO.Click += btnRNO_Click;
             rbTypes[0].Checked = true;
         }
 
