@@ -101,20 +101,24 @@ namespace Mathematica.Tests
         }
     
         [Fact]
-        public void AdditionTypeIsCheckedRightAndWrong()
+        public void EachAdditionTypeAsksItsOwnExercisesAndMarksAWrongAnswer()
         {
             using (var form = Open())
             {
-                Find<RadioButton>(form, "rb14").Checked = true;
-                string text = Exercise(form);
-                Answer(form, Solve(text));
+                for (int type = 1; type <= 17; type++)
+                {
+                    foreach (string text in Practise(form, "rb" + type, 30))
+                    {
+                        string[] p = text.Split(' ');
+                        Assert.True(RuleTests.Keeps(type, int.Parse(p[0]), p[1], int.Parse(p[2])), "rb" + type + ": " + text);
+                    }
+                }
                 Assert.Equal("Верно!", Result(form));
-                Assert.Equal(new[] { text, Solve(text).ToString(), Solve(text).ToString(), "верно" }, LastRow(form));
-                text = Exercise(form);
-                Answer(form, Solve(text) + 1);
-                Assert.Equal("Ошибка, правильно: " + Solve(text), Result(form));
-                Assert.Equal(new[] { text, (Solve(text) + 1).ToString(), Solve(text).ToString(), "ошибка" }, LastRow(form));
-                Assert.Equal(2, Find<ListView>(form, "lvResults").Items.Count);
+                string wrong = Exercise(form);
+                Answer(form, Solve(wrong) + 1);
+                Assert.Equal("Ошибка, правильно: " + Solve(wrong), Result(form));
+                Assert.Equal(new[] { wrong, (Solve(wrong) + 1).ToString(), Solve(wrong).ToString(), "ошибка" }, LastRow(form));
+                Assert.Equal(17 * 30 + 1, Find<ListView>(form, "lvResults").Items.Count);
             }
         }
 

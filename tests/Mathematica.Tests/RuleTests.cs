@@ -39,6 +39,13 @@ namespace Mathematica.Tests
             return Tuple.Create(rb, plus, minus);
         }
 
+        // Whether "first znak second" is an exercise that type (1..17) may give.
+        internal static bool Keeps(int type, int first, string znak, int second)
+        {
+            var rule = znak == "+" ? types[type - 1].Item2 : znak == "-" ? types[type - 1].Item3 : null;
+            return rule != null && rule(first, second);
+        }
+
         [Fact]
         public void EachTypeKeepsWhatItsCommentsPromise()
         {
@@ -48,8 +55,7 @@ namespace Mathematica.Tests
                 for (int n = 0; n < Draws; n++)
                 {
                     types[t].Item1(primer);
-                    var rule = primer.znak == "+" ? types[t].Item2 : primer.znak == "-" ? types[t].Item3 : null;
-                    Assert.True(rule != null && rule(primer.first, primer.second),
+                    Assert.True(Keeps(t + 1, primer.first, primer.znak, primer.second),
                         "type " + (t + 1) + ": " + primer.first + " " + primer.znak + " " + primer.second);
                 }
             }
