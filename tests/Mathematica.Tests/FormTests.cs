@@ -80,9 +80,8 @@ namespace Mathematica.Tests
         [Fact]
         public void StartOpensTheWindowWithItsImages()
         {
-            using (var form = new Form1())
+            using (var form = Open())
             {
-                form.Show();
                 Assert.Equal("Математика", form.Text);
                 Assert.NotNull(form.BackgroundImage);
                 Assert.NotNull(Find<PictureBox>(form, "pbSchool").Image);
@@ -99,7 +98,7 @@ namespace Mathematica.Tests
                 Assert.Equal(4, Find<ListView>(form, "lvResults").Columns.Count);
             }
         }
-    
+
         [Fact]
         public void EachAdditionTypeAsksItsOwnExercisesAndMarksAWrongAnswer()
         {
