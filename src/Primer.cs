@@ -112,8 +112,7 @@ namespace Mathematica
         public void rb10()
         {
             znak = "-";
-            // generatepl10 produces subtraction operands, so znak must be "-" here.
-            generatepl10();
+            generatem10();
         }
         public void rb11()
         {
@@ -468,7 +467,7 @@ namespace Mathematica
         /// <summary>
         /// i &gt;= k, so the tens subtract without going negative, e.g. 47 - 40 = 7.
         /// </summary>
-        void generatepl101()
+        void generatem101()
         {
 
             int i = rand.Next(1, 10);
@@ -482,13 +481,13 @@ namespace Mathematica
             }
             else
             {
-                generatepl101();
+                generatem101();
             }
         }
         /// <summary>
         /// j &gt;= k avoids a borrow; equal digits give a round ten, e.g. 47 - 7 = 40.
         /// </summary>
-        void generatepl102()
+        void generatem102()
         {
 
             int i = rand.Next(1, 10);
@@ -502,15 +501,15 @@ namespace Mathematica
             }
             else
             {
-                generatepl102();
+                generatem102();
             }
         }
-        void generatepl10()
+        void generatem10()
         {
 
             string[] symbols = { "-1", "-2" };
             string sim = symbols[rand.Next(symbols.Length)];
-            if (sim == "-1") generatepl101(); else generatepl102();
+            if (sim == "-1") generatem101(); else generatem102();
         }
 
         /// <summary>
