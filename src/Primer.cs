@@ -765,20 +765,20 @@ namespace Mathematica
         /// </summary>
         public string generate(int[] checki, ref string str)
         {
-            int[] one = { 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] factors = { 2, 3, 4, 5, 6, 7, 8, 9 };
             first = checki[rand.Next(checki.Length)];
-            if (UseOne && !UseNul) one = new[] { 1,2, 3, 4, 5, 6, 7, 8, 9 };
-            if (UseNul && !UseOne) one = new[] { 0, 2, 3, 4, 5, 6, 7, 8, 9 };
-            if (UseNul && UseOne) one = new[] { 0, 1,2, 3, 4, 5, 6, 7, 8, 9 };
-            second = one[rand.Next(one.Length)];
+            if (UseOne && !UseNul) factors = new[] { 1,2, 3, 4, 5, 6, 7, 8, 9 };
+            if (UseNul && !UseOne) factors = new[] { 0, 2, 3, 4, 5, 6, 7, 8, 9 };
+            if (UseNul && UseOne) factors = new[] { 0, 1,2, 3, 4, 5, 6, 7, 8, 9 };
+            second = factors[rand.Next(factors.Length)];
             // Randomly picks which factor is printed first, e.g. table 7 and factor 3 give "7 x 3
             // =" or "3 x 7 =".
             int[] two = { first, second };
-            int ans = two[rand.Next(two.Length)];
-            str = ans + " " + znak + " ";
+            int left = two[rand.Next(two.Length)];
+            str = left + " " + znak + " ";
 
             // When both factors are equal, either branch prints the same text.
-            if (second == ans)
+            if (second == left)
                 str += first + " =";
             else
             {
@@ -793,16 +793,15 @@ namespace Mathematica
         /// </summary>
         public string generateDivision(int[] checki, ref string str)
         {
-            int[] sec = { 2, 3, 4, 5, 6, 7, 8, 9 };
-            if (UseOne) sec = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            int[] factors = { 2, 3, 4, 5, 6, 7, 8, 9 };
+            if (UseOne) factors = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
             second = checki[rand.Next(checki.Length)];
-            first = sec[rand.Next(sec.Length)]*second;
+            first = factors[rand.Next(factors.Length)]*second;
             // Either the table number or the quotient becomes the shown divisor, e.g. 21 : 3 or 21
             // : 7.
             int[] two = { first / second, second };
-            int ans = two[rand.Next(two.Length)];
             // Afterwards second holds the printed divisor.
-            second = ans;
+            second = two[rand.Next(two.Length)];
             str = first+ " " + znak + " " + second + " =";
             return str;
         }
