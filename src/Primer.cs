@@ -807,9 +807,8 @@ namespace Mathematica
         }
         public void generateZnak()
         {
-            // The local array hides the field, so this.znak is needed.
-            string[] znak = { "x", ":" };
-            this.znak = znak[rand.Next(znak.Length)];
+            string[] znaki = { "x", ":" };
+            znak = znaki[rand.Next(znaki.Length)];
 
         }
 
