@@ -251,10 +251,10 @@ namespace Mathematica
         /// </summary>
         void generatem2()
         {
-            string[] symbols = { "-1", "-2" };
-            string sim = symbols[rand.Next(symbols.Length)];
+            string[] variants = { "-1", "-2" };
+            string variant = variants[rand.Next(variants.Length)];
             int i = rand.Next(1, 10);
-            if (sim == "-1")
+            if (variant == "-1")
             {
                 first = i + 10;
                 second = i;
@@ -459,9 +459,9 @@ namespace Mathematica
         void generatepl9()
         {
 
-            string[] symbols = { "-1", "-2" };
-            string sim = symbols[rand.Next(symbols.Length)];
-            if (sim == "-1") generatepl91(); else generatepl92();
+            string[] variants = { "-1", "-2" };
+            string variant = variants[rand.Next(variants.Length)];
+            if (variant == "-1") generatepl91(); else generatepl92();
         }
 
         /// <summary>
@@ -507,9 +507,9 @@ namespace Mathematica
         void generatem10()
         {
 
-            string[] symbols = { "-1", "-2" };
-            string sim = symbols[rand.Next(symbols.Length)];
-            if (sim == "-1") generatem101(); else generatem102();
+            string[] variants = { "-1", "-2" };
+            string variant = variants[rand.Next(variants.Length)];
+            if (variant == "-1") generatem101(); else generatem102();
         }
 
         /// <summary>
