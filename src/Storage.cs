@@ -7,15 +7,15 @@ namespace Mathematica
             /// </summary>
             public void addstrarr(ref string[,] arr, int countarr)
             {
-                string[,] array = new string[countarr + 1, 4];
+                string[,] copy = new string[countarr + 1, 4];
                 for (int i = 0; i < countarr; i++)
                 {
                     for (int j = 0; j < 4; j++)
                     {
-                        array[i, j] = arr[i, j];
+                        copy[i, j] = arr[i, j];
                     }
                 }
-                arr = array;
+                arr = copy;
             }
         /// <summary>
         /// Starts with one empty row while countArray is 0.
