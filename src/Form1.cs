@@ -147,8 +147,7 @@ namespace Mathematica
             else
             {
                 lblResult.Text += " Все ошибки исправлены!";
-                errorWork.arrayRNO = new string[1, 4];
-                errorWork.countArrayRNO = 0;
+                errorWork = new ErrorWork();
                 rno = -1;
                 nextPrimer();
             }
